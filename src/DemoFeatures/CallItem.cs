@@ -85,17 +85,76 @@ namespace DemoFeatures
                 // Each flag is recomputed from the call's current Actions on every refresh.
                 this.SetCanAnswer(this.GetCurrentCall().Actions.HasFlag(CallAction.Answer));
                 this.SetCanHold(this.GetCurrentCall().Actions.HasFlag(CallAction.Hangup));
-                this.SetCanMute(this.GetCurrentCall().Actions.HasFlag(CallAction.Reject));
-                this.SetCanReject(this.GetCurrentCall().Actions.HasFlag(CallAction.Call));
+                this.SetCanMute(this.GetCurrentCall().Actions.HasFlag(CallAction.Unhold));
+                this.SetCanReject(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferCancel));
                 this.SetCanConference(this.GetCurrentCall().Actions.HasFlag(CallAction.Conference));
-                this.SetCanRedial(this.GetCurrentCall().Actions.HasFlag(CallAction.Dtmf));
-                this.SetCanForward(this.GetCurrentCall().Actions.HasFlag(CallAction.Forward));
-                this.SetCanPark(this.GetCurrentCall().Actions.HasFlag(CallAction.ForwardPickup));
+                this.SetCanRedial(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferComplete));
+                this.SetCanForward(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferConsult));
+                this.SetCanPark(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferBlind));
                 this.SetCanRecord(this.GetCurrentCall().Actions.HasFlag(CallAction.Hold));
-                this.SetCanTransfer(this.GetCurrentCall().Actions.HasFlag(CallAction.JoinConference));
+                this.SetCanTransfer(this.GetCurrentCall().Actions.HasFlag(CallAction.Deflect));
                 this.SetCanPickUp(this.GetCurrentCall().Actions.HasFlag(CallAction.EvictConference));
             }
         }
+
+		/// <summary>
+		/// Read-only properties for PhoneForm's bindings, since Windows Forms binds to properties
+		/// only. Each button's flag reads the action of that button.
+		/// </summary>
+		public string StateStr
+		{
+			get { return this.GetDisplayLabel(); }
+		}
+
+		public bool CanAnswer
+		{
+			get { return this.GetCanAnswer(); }
+		}
+
+		public bool CanHangup
+		{
+			get { return this.GetCanHold(); }
+		}
+
+		public bool CanHold
+		{
+			get { return this.GetCanRecord(); }
+		}
+
+		public bool CanUnhold
+		{
+			get { return this.GetCanMute(); }
+		}
+
+		public bool CanCancelXfer
+		{
+			get { return this.GetCanReject(); }
+		}
+
+		public bool CanCompleteXfer
+		{
+			get { return this.GetCanRedial(); }
+		}
+
+		public bool CanConference
+		{
+			get { return this.GetCanConference(); }
+		}
+
+		public bool CanSetupXfer
+		{
+			get { return this.GetCanForward(); }
+		}
+
+		public bool CanBlind
+		{
+			get { return this.GetCanPark(); }
+		}
+
+		public bool CanDeflect
+		{
+			get { return this.GetCanTransfer(); }
+		}
 
 		public bool GetCanPickUp()
 		{

@@ -62,7 +62,7 @@ namespace Device.Demo
 			{
 				// SingleOrDefault throws if two bindings hold the same call, so each call must be
 				// added only once by CallCreated.
-				var binding = Bindings.SingleOrDefault(b => b.Call == e.Call);
+				var binding = Bindings.SingleOrDefault(b => b.GetCurrentCall() == e.Call);
 				if (binding != null)
 				{
 					Bindings.Remove(binding);
@@ -76,15 +76,23 @@ namespace Device.Demo
 			{
 				var b = new CallItem(e.Call);
 				Bindings.Add(b);
-				// Each item refreshes itself when its call changes, which in turn re-evaluates the
-				// Enabled bindings of the buttons.
-				e.Call.Updated += delegate { this.SmartInvoke(() => b.Update()); };
+				// Each item refreshes itself when its call changes. Mono does not push an item's change
+				// to the list box or to the buttons, so the list box repaints its text and the buttons
+				// re-read their Enabled bindings from the current item; unlike a reset of the
+				// bindings, this keeps the list's selection.
+				e.Call.Updated += delegate { this.SmartInvoke(() =>
+				{
+					b.RefreshFromCall();
+					lCalls.Invalidate();
+					foreach (var binding in Controls.OfType<Button>().SelectMany(button => button.DataBindings.Cast<Binding>()))
+						binding.ReadValue();
+				}); };
 			});
 		}
 
 		public Call SelectedCall
 		{
-			get { return (lCalls.SelectedItem as CallItem)?.Call; }
+			get { return (lCalls.SelectedItem as CallItem)?.GetCurrentCall(); }
 		}
 
 		internal Call GetPreviousSelectedCall()
@@ -92,7 +100,7 @@ namespace Device.Demo
 			// When the first item is selected, the index wraps to the last item, so with 3 calls
 			// and index 0 this reads item 2, and with index 2 it reads item 1. A selected index of
 			// -1 (no selection) reads item -2 and throws.
-			return (lCalls.Items[(lCalls.SelectedIndex == 0 ? lCalls.Items.Count : lCalls.SelectedIndex)-1] as CallItem)?.Call;
+			return (lCalls.Items[(lCalls.SelectedIndex == 0 ? lCalls.Items.Count : lCalls.SelectedIndex)-1] as CallItem)?.GetCurrentCall();
 		}
 
 		private Task _smartInvoke(Func<Call, Task> action, Action<Exception> onError = null)

@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using UC.Common.Device;
+using Xunit;
+
+namespace Device.Demo.Tests
+{
+	public class DeviceJobTests : WindowTest
+	{
+		[Fact]
+		public void StartShowsTheOwnersTelOnlineAndNoCall()
+		{
+			Assert.True(_form.Visible);
+			Assert.Equal("100", _form.MyTelTextBox.Text);
+			Assert.True(OnlineBox.Checked);
+			Assert.Empty(_form.lCalls.Items);
+		}
+
+		[Fact]
+		public void OfflinePlacesNoCallUntilOnlineAgain()
+		{
+			OnlineBox.Checked = false;
+			Assert.False(_device.IsOnline);
+			Assert.Equal(Resources.LoginStatusOffline, OnlineBox.Text);
+			Assert.Equal(Color.Red, OnlineBox.BackColor);
+
+			// MakeCall's click handler is async: its error would end the test through xunit's
+			// context, so the device's MakeCall is called as that handler calls it.
+			Assert.Throws<InvalidOperationException>(() => Run(_device.MakeCall(_form.tTel.Text)));
+			Assert.Throws<InvalidOperationException>(() => _form.bIncoming.PerformClick());
+			Assert.Throws<InvalidOperationException>(() => _form.button2.PerformClick());
+			Assert.Empty(_form.lCalls.Items);
+
+			OnlineBox.Checked = true;
+			Assert.True(_device.IsOnline);
+			Assert.Equal(Resources.LoginStatusOnline, OnlineBox.Text);
+			Assert.Equal(Color.Lime, OnlineBox.BackColor);
+			_form.bMakeCall.PerformClick();
+			Assert.Single(_form.lCalls.Items);
+		}
+
+		[Fact]
+		public void ReloadEndsEveryCallAndTakesTheNewTel()
+		{
+			_form.bIncoming.PerformClick();
+			_form.MyTelTextBox.Text = "300";
+
+			_form.ReloadButton.PerformClick();
+
+			Assert.Empty(_form.lCalls.Items);
+			Assert.Equal("300", _device.LoadInfo.ExternalTel);
+			Assert.Same(_form, Application.OpenForms.OfType<PhoneForm>().Single());
+			_form.bMakeCall.PerformClick();
+			Assert.Equal("300", _form.SelectedCall.CallerContact.Tel);
+		}
+
+		[Fact]
+		public void StressTimerPlacesAndHangsUpCallsUntilClickedAgain()
+		{
+			_form.button1.PerformClick();
+			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1));
+			Assert.Equal(_form.tTel.Text, _form.SelectedCall.CalledContact.Tel);
+			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 0));
+
+			_form.button1.PerformClick();
+			Assert.False(PumpUntil(() => _form.lCalls.Items.Count == 1));
+		}
+
+		[Fact]
+		public void DeviceRefusesAnActionTheCallLacks()
+		{
+			_form.bIncoming.PerformClick();
+			var call = _form.SelectedCall;
+
+			Assert.Throws<InvalidOperationException>(() => Run(call.Hold()));
+			Assert.Equal(CallState.Ringing, call.CallState);
+		}
+
+		[Fact]
+		public void DeviceRefusesATransferOrConferenceWithACallThatIsNotHeld()
+		{
+			SetUpTransfer();
+			var consult = _form.SelectedCall;
+
+			Assert.Throws<InvalidOperationException>(() => Run(consult.TransferComplete(consult)));
+			Assert.Throws<InvalidOperationException>(() => Run(consult.TransferCancel(consult)));
+			Assert.Throws<InvalidOperationException>(() => Run(consult.Conference(consult)));
+			Assert.Equal(2, _form.lCalls.Items.Count);
+			Assert.Equal(CallState.Connected, consult.CallState);
+		}
+
+		private static void Run(Task task)
+		{
+			task.GetAwaiter().GetResult();
+		}
+
+		/// <summary>
+		/// Runs the message loop until done holds, for longer than one tick of the 2-second timer.
+		/// </summary>
+		private static bool PumpUntil(Func<bool> done)
+		{
+			var watch = Stopwatch.StartNew();
+			while (!done() && watch.ElapsedMilliseconds < 3000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return done();
+		}
+	}
+}
