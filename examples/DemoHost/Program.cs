@@ -11,6 +11,12 @@ namespace DemoHost
 		[STAThread]
 		static void Main()
 		{
+			// Where Windows shows this dialog for an error in a click handler, Mono ends the program.
+			Application.ThreadException += (sender, e) =>
+			{
+				if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+					Application.Exit();
+			};
 			new DemoDevice().Load(new LoadInfo { ExternalTel = "100" });
 			Application.Run();
 		}
