@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -29,9 +30,7 @@ namespace Device.Demo.Tests
 			Assert.Equal(Resources.LoginStatusOffline, OnlineBox.Text);
 			Assert.Equal(Color.Red, OnlineBox.BackColor);
 
-			// MakeCall's click handler is async: its error would end the test through xunit's
-			// context, so the device's MakeCall is called as that handler calls it.
-			Assert.Throws<InvalidOperationException>(() => Run(_device.MakeCall(_form.tTel.Text)));
+			Assert.Single(ClosingErrorBoxes(_form.bMakeCall.PerformClick));
 			Assert.Throws<InvalidOperationException>(() => _form.bIncoming.PerformClick());
 			Assert.Throws<InvalidOperationException>(() => _form.button2.PerformClick());
 			Assert.Empty(_form.lCalls.Items);
@@ -72,6 +71,19 @@ namespace Device.Demo.Tests
 		}
 
 		[Fact]
+		public void StressTimerGoesOnAfterItsCallIsHungUpByHand()
+		{
+			_form.button1.PerformClick();
+			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1));
+			_form.bHangup.PerformClick();
+
+			// The timer's hangup of the ended call is refused and shown; the next tick places a call.
+			var boxes = ClosingErrorBoxes(() => Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1)));
+			Assert.Single(boxes);
+			_form.button1.PerformClick();
+		}
+
+		[Fact]
 		public void DeviceRefusesAnActionTheCallLacks()
 		{
 			_form.bIncoming.PerformClick();
@@ -100,12 +112,33 @@ namespace Device.Demo.Tests
 		}
 
 		/// <summary>
-		/// Runs the message loop until done holds, for longer than one tick of the 2-second timer.
+		/// Does act while a timer closes each error box that it opens, and returns those boxes.
+		/// </summary>
+		private static HashSet<Form> ClosingErrorBoxes(Action act)
+		{
+			var boxes = new HashSet<Form>();
+			using (var closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+			{
+				closer.Tick += delegate
+				{
+					foreach (var box in Application.OpenForms.OfType<Form>().Where(f => !(f is PhoneForm)).ToList())
+					{
+						boxes.Add(box);
+						box.Close();
+					}
+				};
+				act();
+			}
+			return boxes;
+		}
+
+		/// <summary>
+		/// Runs the message loop until done holds, for longer than two ticks of the 2-second timer.
 		/// </summary>
 		private static bool PumpUntil(Func<bool> done)
 		{
 			var watch = Stopwatch.StartNew();
-			while (!done() && watch.ElapsedMilliseconds < 3000)
+			while (!done() && watch.ElapsedMilliseconds < 4500)
 			{
 				Application.DoEvents();
 				Thread.Sleep(10);

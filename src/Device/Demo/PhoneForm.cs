@@ -144,7 +144,7 @@ namespace Device.Demo
 
 		private async void DemoCallBtn_Click(object sender, EventArgs e)
 		{
-			await _telephony.MakeCall(tTel.Text);
+			await _smartInvoke(() => _telephony.MakeCall(tTel.Text), OnError);
 		}
 
 		private void DmnextBtn_Click(object sender, EventArgs e)
@@ -257,14 +257,17 @@ namespace Device.Demo
 		{
 			if (_toggledCall == null)
 			{
-				// Ticks keep firing while MakeCall or Hangup is awaited, so a slow operation can
-				// let a second tick see the same field value.
+				// Ticks keep firing while MakeCall is awaited, so a slow call can let a second tick
+				// see the field still empty.
 				_toggledCall = await _telephony.MakeCall(tTel.Text);
 			}
 			else
 			{
-				await _toggledCall.Hangup();
+				// The field is cleared first, so a hangup that fails (the call has already ended)
+				// still lets the next tick place a call.
+				var call = _toggledCall;
 				_toggledCall = null;
+				await _smartInvoke(() => call.Hangup(), OnError);
 			}
 		}
 
