@@ -84,16 +84,16 @@ namespace DemoFeatures
 
                 // Each flag is recomputed from the call's current Actions on every refresh.
                 this.SetCanAnswer(this.GetCurrentCall().Actions.HasFlag(CallAction.Answer));
-                this.SetCanHold(this.GetCurrentCall().Actions.HasFlag(CallAction.Hangup));
-                this.SetCanMute(this.GetCurrentCall().Actions.HasFlag(CallAction.Unhold));
-                this.SetCanReject(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferCancel));
+                this.SetCanHangup(this.GetCurrentCall().Actions.HasFlag(CallAction.Hangup));
+                this.SetCanUnhold(this.GetCurrentCall().Actions.HasFlag(CallAction.Unhold));
+                this.SetCanCancelXfer(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferCancel));
                 this.SetCanConference(this.GetCurrentCall().Actions.HasFlag(CallAction.Conference));
-                this.SetCanRedial(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferComplete));
-                this.SetCanForward(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferConsult));
-                this.SetCanPark(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferBlind));
-                this.SetCanRecord(this.GetCurrentCall().Actions.HasFlag(CallAction.Hold));
-                this.SetCanTransfer(this.GetCurrentCall().Actions.HasFlag(CallAction.Deflect));
-                this.SetCanPickUp(this.GetCurrentCall().Actions.HasFlag(CallAction.EvictConference));
+                this.SetCanCompleteXfer(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferComplete));
+                this.SetCanSetupXfer(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferConsult));
+                this.SetCanBlind(this.GetCurrentCall().Actions.HasFlag(CallAction.TransferBlind));
+                this.SetCanHold(this.GetCurrentCall().Actions.HasFlag(CallAction.Hold));
+                this.SetCanDeflect(this.GetCurrentCall().Actions.HasFlag(CallAction.Deflect));
+                this.SetCanEvictConference(this.GetCurrentCall().Actions.HasFlag(CallAction.EvictConference));
             }
         }
 
@@ -113,27 +113,27 @@ namespace DemoFeatures
 
 		public bool CanHangup
 		{
-			get { return this.GetCanHold(); }
+			get { return this.GetCanHangup(); }
 		}
 
 		public bool CanHold
 		{
-			get { return this.GetCanRecord(); }
+			get { return this.GetCanHold(); }
 		}
 
 		public bool CanUnhold
 		{
-			get { return this.GetCanMute(); }
+			get { return this.GetCanUnhold(); }
 		}
 
 		public bool CanCancelXfer
 		{
-			get { return this.GetCanReject(); }
+			get { return this.GetCanCancelXfer(); }
 		}
 
 		public bool CanCompleteXfer
 		{
-			get { return this.GetCanRedial(); }
+			get { return this.GetCanCompleteXfer(); }
 		}
 
 		public bool CanConference
@@ -143,67 +143,37 @@ namespace DemoFeatures
 
 		public bool CanSetupXfer
 		{
-			get { return this.GetCanForward(); }
+			get { return this.GetCanSetupXfer(); }
 		}
 
 		public bool CanBlind
 		{
-			get { return this.GetCanPark(); }
+			get { return this.GetCanBlind(); }
 		}
 
 		public bool CanDeflect
 		{
-			get { return this.GetCanTransfer(); }
+			get { return this.GetCanDeflect(); }
 		}
 
-		public bool GetCanPickUp()
+		public bool GetCanEvictConference()
 		{
-			return canPickUp;
+			return canEvictConference;
 		}
 
-		private void SetCanPickUp(bool value)
+		private void SetCanEvictConference(bool value)
 		{
-			this.SetField(ref this.canPickUp, value, UiStrings.ResourceText98());
+			this.SetField(ref this.canEvictConference, value, UiStrings.ResourceText98());
 		}
 
-		public bool GetCanTransfer()
+		public bool GetCanDeflect()
 		{
-			return canTransfer;
+			return canDeflect;
 		}
 
-		private void SetCanTransfer(bool value)
+		private void SetCanDeflect(bool value)
 		{
-			this.SetField(ref this.canTransfer, value, UiStrings.ResourceText33());
-		}
-
-		public bool GetCanRecord()
-		{
-			return canRecord;
-		}
-
-		private void SetCanRecord(bool value)
-		{
-			this.SetField(ref this.canRecord, value, UiStrings.ResourceText30());
-		}
-
-		public bool GetCanMute()
-		{
-			return canMute;
-		}
-
-		private void SetCanMute(bool value)
-		{
-			this.SetField(ref this.canMute, value, UiStrings.ResourceText26());
-		}
-
-		public bool GetCanReject()
-		{
-			return canReject;
-		}
-
-		private void SetCanReject(bool value)
-		{
-			this.SetField(ref this.canReject, value, UiStrings.ResourceText27());
+			this.SetField(ref this.canDeflect, value, UiStrings.ResourceText33());
 		}
 
 		public bool GetCanHold()
@@ -213,7 +183,37 @@ namespace DemoFeatures
 
 		private void SetCanHold(bool value)
 		{
-			this.SetField(ref this.canHold, value, UiStrings.ResourceText25());
+			this.SetField(ref this.canHold, value, UiStrings.ResourceText30());
+		}
+
+		public bool GetCanUnhold()
+		{
+			return canUnhold;
+		}
+
+		private void SetCanUnhold(bool value)
+		{
+			this.SetField(ref this.canUnhold, value, UiStrings.ResourceText26());
+		}
+
+		public bool GetCanCancelXfer()
+		{
+			return canCancelXfer;
+		}
+
+		private void SetCanCancelXfer(bool value)
+		{
+			this.SetField(ref this.canCancelXfer, value, UiStrings.ResourceText27());
+		}
+
+		public bool GetCanHangup()
+		{
+			return canHangup;
+		}
+
+		private void SetCanHangup(bool value)
+		{
+			this.SetField(ref this.canHangup, value, UiStrings.ResourceText25());
 		}
 
 		public bool GetCanAnswer()
@@ -226,24 +226,24 @@ namespace DemoFeatures
 			this.SetField(ref this.canAnswer, value, UiStrings.ResourceText24());
 		}
 
-		public bool GetCanPark()
+		public bool GetCanBlind()
 		{
-			return canPark;
+			return canBlind;
 		}
 
-		private void SetCanPark(bool value)
+		private void SetCanBlind(bool value)
 		{
-			this.SetField(ref this.canPark, value, UiStrings.ResourceText32());
+			this.SetField(ref this.canBlind, value, UiStrings.ResourceText32());
 		}
 
-		public bool GetCanForward()
+		public bool GetCanSetupXfer()
 		{
-			return canForward;
+			return canSetupXfer;
 		}
 
-		private void SetCanForward(bool value)
+		private void SetCanSetupXfer(bool value)
 		{
-			this.SetField(ref this.canForward, value, UiStrings.ResourceText31());
+			this.SetField(ref this.canSetupXfer, value, UiStrings.ResourceText31());
 		}
 
 		public bool GetCanConference()
@@ -256,14 +256,14 @@ namespace DemoFeatures
 			this.SetField(ref this.canConference, value, UiStrings.ResourceText28());
 		}
 
-		public bool GetCanRedial()
+		public bool GetCanCompleteXfer()
 		{
-			return canRedial;
+			return canCompleteXfer;
 		}
 
-		private void SetCanRedial(bool value)
+		private void SetCanCompleteXfer(bool value)
 		{
-			this.SetField(ref this.canRedial, value, UiStrings.ResourceText29());
+			this.SetField(ref this.canCompleteXfer, value, UiStrings.ResourceText29());
 		}
 
 		public string GetStartTime()
@@ -379,27 +379,27 @@ namespace DemoFeatures
 			this.SetField(ref this.displayLabel, value, UiStrings.ResourceText22());
 		}
 
-		private bool canPickUp;
+		private bool canEvictConference;
 
-		private bool canTransfer;
-
-		private bool canRecord;
-
-		private bool canMute;
-
-		private bool canReject;
+		private bool canDeflect;
 
 		private bool canHold;
 
+		private bool canUnhold;
+
+		private bool canCancelXfer;
+
+		private bool canHangup;
+
 		private bool canAnswer;
 
-		private bool canPark;
+		private bool canBlind;
 
-		private bool canForward;
+		private bool canSetupXfer;
 
 		private bool canConference;
 
-		private bool canRedial;
+		private bool canCompleteXfer;
 
 		private string startTime;
 
