@@ -157,7 +157,7 @@ namespace Device.Demo.Tests
 		[Fact]
 		public void MeetingAddsAConferenceCallWithTel()
 		{
-			_form.button2.PerformClick();
+			_form.MeetingButton.PerformClick();
 
 			var call = _form.SelectedCall;
 			Assert.Equal(CallState.Conference, call.CallState);

@@ -32,7 +32,7 @@ namespace Device.Demo.Tests
 
 			Assert.Single(ClosingErrorBoxes(_form.bMakeCall.PerformClick));
 			Assert.Throws<InvalidOperationException>(() => _form.bIncoming.PerformClick());
-			Assert.Throws<InvalidOperationException>(() => _form.button2.PerformClick());
+			Assert.Throws<InvalidOperationException>(() => _form.MeetingButton.PerformClick());
 			Assert.Empty(_form.lCalls.Items);
 
 			OnlineBox.Checked = true;
@@ -61,26 +61,26 @@ namespace Device.Demo.Tests
 		[Fact]
 		public void StressTimerPlacesAndHangsUpCallsUntilClickedAgain()
 		{
-			_form.button1.PerformClick();
+			_form.TimerButton.PerformClick();
 			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1));
 			Assert.Equal(_form.tTel.Text, _form.SelectedCall.CalledContact.Tel);
 			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 0));
 
-			_form.button1.PerformClick();
+			_form.TimerButton.PerformClick();
 			Assert.False(PumpUntil(() => _form.lCalls.Items.Count == 1));
 		}
 
 		[Fact]
 		public void StressTimerGoesOnAfterItsCallIsHungUpByHand()
 		{
-			_form.button1.PerformClick();
+			_form.TimerButton.PerformClick();
 			Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1));
 			_form.bHangup.PerformClick();
 
 			// The timer's hangup of the ended call is refused and shown; the next tick places a call.
 			var boxes = ClosingErrorBoxes(() => Assert.True(PumpUntil(() => _form.lCalls.Items.Count == 1)));
 			Assert.Single(boxes);
-			_form.button1.PerformClick();
+			_form.TimerButton.PerformClick();
 		}
 
 		[Fact]

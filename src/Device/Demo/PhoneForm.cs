@@ -147,7 +147,7 @@ namespace Device.Demo
 			await _smartInvoke(() => _telephony.MakeCall(tTel.Text), OnError);
 		}
 
-		private void DmnextBtn_Click(object sender, EventArgs e)
+		private void IncomingBtn_Click(object sender, EventArgs e)
 		{
 			_device.SimulateIncomingCall(tTel.Text);
 		}
@@ -169,7 +169,7 @@ namespace Device.Demo
 		{
 		}
 
-		void ConsultBtn_Click(object sender, EventArgs e)
+		void MeetingButton_Click(object sender, EventArgs e)
 		{
 			_device.SimulateMeeting(tTel.Text);
 		}
@@ -316,8 +316,8 @@ namespace Device.Demo
 			LoginLabel = new System.Windows.Forms.CheckBox();
 			MissedButton = new System.Windows.Forms.Button();
 			missedTimer = new System.Windows.Forms.Timer(this.components);
-			button1 = new System.Windows.Forms.Button();
-			button2 = new System.Windows.Forms.Button();
+			TimerButton = new System.Windows.Forms.Button();
+			MeetingButton = new System.Windows.Forms.Button();
 			MyTelTextBox = new System.Windows.Forms.TextBox();
 			label1 = new System.Windows.Forms.Label();
 			ReloadButton = new System.Windows.Forms.Button();
@@ -541,7 +541,7 @@ namespace Device.Demo
 			bIncoming.TabIndex = 94;
 			bIncoming.Text = "Incoming";
 			bIncoming.UseVisualStyleBackColor = true;
-			bIncoming.Click += new System.EventHandler(DmnextBtn_Click);
+			bIncoming.Click += new System.EventHandler(IncomingBtn_Click);
 			//
 			//bAnswered
 			//
@@ -592,33 +592,33 @@ namespace Device.Demo
 			missedTimer.Interval = 2000;
 			missedTimer.Tick += new System.EventHandler(MissedTimer_Tick);
 			//
-			//button1
+			//TimerButton
 			//
-			button1.BackColor = System.Drawing.Color.Red;
-			button1.Cursor = System.Windows.Forms.Cursors.Default;
-			button1.ForeColor = System.Drawing.Color.White;
-			button1.Location = new System.Drawing.Point(7, 153);
-			button1.Name = "button1";
-			button1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			button1.Size = new System.Drawing.Size(80, 25);
-			button1.TabIndex = 98;
-			button1.Text = "Interrupt";
-			button1.UseVisualStyleBackColor = false;
-			button1.Click += new System.EventHandler(TimerButton_Click);
+			TimerButton.BackColor = System.Drawing.Color.Red;
+			TimerButton.Cursor = System.Windows.Forms.Cursors.Default;
+			TimerButton.ForeColor = System.Drawing.Color.White;
+			TimerButton.Location = new System.Drawing.Point(7, 153);
+			TimerButton.Name = "TimerButton";
+			TimerButton.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			TimerButton.Size = new System.Drawing.Size(80, 25);
+			TimerButton.TabIndex = 98;
+			TimerButton.Text = "Interrupt";
+			TimerButton.UseVisualStyleBackColor = false;
+			TimerButton.Click += new System.EventHandler(TimerButton_Click);
 			//
-			//button2
+			//MeetingButton
 			//
-			button2.BackColor = System.Drawing.SystemColors.ActiveCaption;
-			button2.Cursor = System.Windows.Forms.Cursors.Default;
-			button2.ForeColor = System.Drawing.SystemColors.ControlText;
-			button2.Location = new System.Drawing.Point(100, 153);
-			button2.Name = "button2";
-			button2.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			button2.Size = new System.Drawing.Size(80, 25);
-			button2.TabIndex = 99;
-			button2.Text = "CancelInt";
-			button2.UseVisualStyleBackColor = false;
-			button2.Click += new System.EventHandler(ConsultBtn_Click);
+			MeetingButton.BackColor = System.Drawing.SystemColors.ActiveCaption;
+			MeetingButton.Cursor = System.Windows.Forms.Cursors.Default;
+			MeetingButton.ForeColor = System.Drawing.SystemColors.ControlText;
+			MeetingButton.Location = new System.Drawing.Point(100, 153);
+			MeetingButton.Name = "MeetingButton";
+			MeetingButton.RightToLeft = System.Windows.Forms.RightToLeft.No;
+			MeetingButton.Size = new System.Drawing.Size(80, 25);
+			MeetingButton.TabIndex = 99;
+			MeetingButton.Text = "CancelInt";
+			MeetingButton.UseVisualStyleBackColor = false;
+			MeetingButton.Click += new System.EventHandler(MeetingButton_Click);
 			//
 			//MyTelTextBox
 			//
@@ -669,8 +669,8 @@ namespace Device.Demo
 			this.Controls.Add(ReloadButton);
 			this.Controls.Add(MyTelTextBox);
 			this.Controls.Add(label1);
-			this.Controls.Add(button2);
-			this.Controls.Add(button1);
+			this.Controls.Add(MeetingButton);
+			this.Controls.Add(TimerButton);
 			this.Controls.Add(MissedButton);
 			this.Controls.Add(LoginLabel);
 			this.Controls.Add(bAnswered);
@@ -724,8 +724,8 @@ namespace Device.Demo
 		private System.Windows.Forms.CheckBox LoginLabel;
 		public System.Windows.Forms.Button MissedButton;
 		private System.Windows.Forms.Timer missedTimer;
-		public System.Windows.Forms.Button button1;
-		public System.Windows.Forms.Button button2;
+		public System.Windows.Forms.Button TimerButton;
+		public System.Windows.Forms.Button MeetingButton;
 		public System.Windows.Forms.TextBox MyTelTextBox;
 		public System.Windows.Forms.Label label1;
 		public System.Windows.Forms.Button ReloadButton;
