@@ -1,5 +1,3 @@
-using System.Runtime;
-using System.Runtime.InteropServices;
 using System.Text;
 
 namespace Resources
@@ -8,7 +6,6 @@ namespace Resources
     /// Static table of UI text. Each ResourceTextN returns one slice of the decoded byte table and
     /// caches it in slot N.
     /// </summary>
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
     internal class UiStrings
     {
         /// <summary>
